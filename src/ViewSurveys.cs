@@ -284,7 +284,7 @@ namespace GARSANOR
 				if(savepdf.ShowDialog() == DialogResult.OK)
 				{
 					//export the document and verify success status
-					if(ClassExternal.printsurvey(path, savepdf.FileName))
+					if(ClassExternal.printsurvey(path, dgSurveys.SelectedRows[0].Cells[0].Value.ToString()))
 					{
 						MessageBox.Show("Success");
 					}
