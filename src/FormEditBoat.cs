@@ -130,8 +130,7 @@ namespace GARSANOR
 					cmd.Parameters.AddWithValue("@Serial2", txtMotorSerial2.Text.Trim());
 					cmd.Parameters.AddWithValue("@SerialNo", txtSerial.Text.Trim());
 					cmd.Parameters.AddWithValue("@Boyancy", txtPercentage.Text.Trim());
-					// Saved as "True"/"False" text, as FormBoat saves it.
-					cmd.Parameters.AddWithValue("@Cert", (cbBuoyancyCert.SelectedIndex == 0).ToString());
+					cmd.Parameters.AddWithValue("@Cert", cbBuoyancyCert.SelectedIndex == 0);
 					cmd.Parameters.AddWithValue("@Boat_ID", Boat_ID);
 					conn.Open();
 					cmd.ExecuteNonQuery();
