@@ -104,7 +104,7 @@ namespace GARSANOR
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "LoginScreen";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Login";
             this.ResumeLayout(false);
             this.PerformLayout();
