@@ -143,7 +143,7 @@ namespace GARSANOR.SqlServerStandIn
             var t = SqlRewriter.StripSchemaNames(stmt);
             bool createTable = t.Count > 2 && t[0].Is("CREATE") && t[1].Is("TABLE");
             if (createTable) t = SqlRewriter.RewriteCreateTable(t);
-            t = SqlRewriter.Rewrite(t, cat);
+            t = SqlRewriter.Rewrite(t, cat, prms);
 
             using (var cmd = Command(SqlRewriter.Join(t)))
             {

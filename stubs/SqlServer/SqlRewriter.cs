@@ -193,7 +193,7 @@ namespace GARSANOR.SqlServerStandIn
 
         static readonly string[] DateFormats =
         {
-            "yyyy-MM-dd", "yyyy/MM/dd", "yyyy.MM.dd", "yyyyMMdd",
+            "yyyy-MM-dd", "yyyy/MM/dd", "yyyy.MM.dd",
             "yyyy-MM-dd HH:mm", "yyyy-MM-dd HH:mm:ss", "yyyy-MM-dd HH:mm:ss.FFFFFFF", "yyyy-MM-ddTHH:mm:ss", "yyyy-MM-ddTHH:mm:ss.FFFFFFF",
             "yyyy/MM/dd HH:mm:ss", "yyyy.MM.dd HH:mm:ss", "yyyy/MM/dd HH:mm", "yyyy.MM.dd HH:mm",
         };
@@ -217,12 +217,12 @@ namespace GARSANOR.SqlServerStandIn
 
         // ---------- the rules ----------
 
-        /// <summary>Rewrites one T-SQL statement (no DDL-only rules) into SQLite SQL tokens.</summary>
-        public static List<Tok> Rewrite(List<Tok> stmt, Catalog cat)
+        /// <summary>Rewrites one T-SQL statement (no DDL-only rules) into SQLite SQL tokens; prms (lower-case names) tell which @variables hold text.</summary>
+        public static List<Tok> Rewrite(List<Tok> stmt, Catalog cat, IDictionary<string, object> prms = null)
         {
             var t = StripSchemaNames(stmt);
             t = Functions(t, cat);
-            t = Operators(t, cat);
+            t = Operators(t, cat, prms);
             t = Literals(t, cat);
             t = Top(t);
             return t;
@@ -439,7 +439,7 @@ namespace GARSANOR.SqlServerStandIn
             { "UPPER", "LOWER", "LTRIM", "RTRIM", "TRIM", "REPLACE", "SUBSTRING", "SUBSTR", "LEFT", "RIGHT" };
 
         /// <summary>'+' on text becomes '||'; date-column + number becomes datetime(col, '+N days').</summary>
-        static List<Tok> Operators(List<Tok> src, Catalog cat)
+        static List<Tok> Operators(List<Tok> src, Catalog cat, IDictionary<string, object> prms)
         {
             var t = new List<Tok>(src);
             for (int i = 1; i + 1 < t.Count; i++)
@@ -463,6 +463,7 @@ namespace GARSANOR.SqlServerStandIn
                 if (minus) continue;
                 string right = ColumnAfter(t, i + 1);
                 bool text = t[i - 1].Kind == TokKind.Str || t[i + 1].Kind == TokKind.Str
+                    || IsTextVar(t[i - 1], prms) || IsTextVar(t[i + 1], prms)
                     || left != null && cat.CharCols.Contains(left) || right != null && cat.CharCols.Contains(right)
                     || t[i + 1].Kind == TokKind.Word && StringFunctions.Contains(t[i + 1].Text) && i + 2 < t.Count && t[i + 2].Is("(");
                 if (!text && t[i - 1].Is(")"))
@@ -473,6 +474,12 @@ namespace GARSANOR.SqlServerStandIn
                 if (text) t[i] = Tok.Op("||");
             }
             return t;
+        }
+
+        static bool IsTextVar(Tok t, IDictionary<string, object> prms)
+        {
+            object v;
+            return t.Kind == TokKind.Var && prms != null && prms.TryGetValue(t.Text, out v) && v is string;
         }
 
         static bool IsComparison(Tok t)
@@ -490,11 +497,12 @@ namespace GARSANOR.SqlServerStandIn
                 string v = t[i].Text;
                 if (v.Equals("true", StringComparison.OrdinalIgnoreCase)) { t[i] = new Tok(TokKind.Num, "1"); continue; }
                 if (v.Equals("false", StringComparison.OrdinalIgnoreCase)) { t[i] = new Tok(TokKind.Num, "0"); continue; }
+                // a year-first date literal compared with anything but a known text column is a datetime
                 string col = null;
-                if (i >= 2 && (IsComparison(t[i - 1]) || t[i - 1].Is("BETWEEN"))) col = ColumnBefore(t, i - 2);
-                else if (i >= 4 && t[i - 1].Is("AND") && t[i - 2].Kind == TokKind.Str && t[i - 3].Is("BETWEEN")) col = ColumnBefore(t, i - 4);
-                else if (i + 2 < t.Count && IsComparison(t[i + 1])) col = ColumnAfter(t, i + 2);
-                if (col == null || !cat.DateCols.Contains(col)) continue;
+                if (i >= 2 && (IsComparison(t[i - 1]) || t[i - 1].Is("BETWEEN"))) col = ColumnBefore(t, i - 2) ?? "";
+                else if (i >= 4 && t[i - 1].Is("AND") && t[i - 2].Kind == TokKind.Str && t[i - 3].Is("BETWEEN")) col = ColumnBefore(t, i - 4) ?? "";
+                else if (i + 2 < t.Count && IsComparison(t[i + 1])) col = ColumnAfter(t, i + 2) ?? "";
+                if (col == null || cat.CharCols.Contains(col)) continue;
                 string d = NormalizeDate(v);
                 if (d != null) t[i] = Tok.Str(d);
             }
