@@ -21,7 +21,15 @@ namespace GARSANOR.SqlServerStandIn
             {
                 Trace = Environment.GetEnvironmentVariable("TDS_TRACE") == "1"
             };
-            server.Start();
+            try
+            {
+                server.Start();
+            }
+            catch (Exception e)
+            {
+                Console.Error.WriteLine("cannot start: " + e.Message);
+                return 1;
+            }
             Console.WriteLine("listening on 127.0.0.1:" + server.Port);
             Console.Out.Flush();
             Thread.Sleep(Timeout.Infinite);

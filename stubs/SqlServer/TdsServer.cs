@@ -34,7 +34,7 @@ namespace GARSANOR.SqlServerStandIn
 
         public void Start()
         {
-            if (!File.Exists(databaseFile)) SqlEngine.CreateDatabase(databaseFile, schemaFile);
+            if (!File.Exists(databaseFile) || new FileInfo(databaseFile).Length == 0) SqlEngine.CreateDatabase(databaseFile, schemaFile);
             listener = new TcpListener(IPAddress.Loopback, requestedPort);
             listener.Start();
             Port = ((IPEndPoint)listener.LocalEndpoint).Port;
