@@ -124,7 +124,7 @@ namespace GARSANOR.SqlServerStandIn
         {
             if (stmt.Count > 3 && stmt[0].Is("SET") && stmt[1].Is("NOCOUNT")) stmt = stmt.GetRange(3, stmt.Count - 3);
             var first = stmt[0];
-            if (first.Is("SET") || first.Is("USE") || first.Is("PRINT") || first.Is("GO")) return;
+            if (first.Is("SET") || first.Is("USE") || first.Is("PRINT") || first.Is("DECLARE") || first.Is("GO")) return;   // no variables or session options here
             if (first.Is("EXEC") || first.Is("EXECUTE")) { ExecProc(stmt, prms, output); return; }
             if (first.Is("BACKUP")) { Backup(stmt, prms); return; }
             if ((first.Is("BEGIN") || first.Is("COMMIT") || first.Is("ROLLBACK")) && (stmt.Count == 1 || stmt[1].Is("TRAN") || stmt[1].Is("TRANSACTION")))
@@ -413,7 +413,7 @@ namespace GARSANOR.SqlServerStandIn
                     }
                     if (v is bool) return (bool)v ? 1L : 0L;
                     if (v is DateTime || v is byte[]) return null;
-                    long x = Convert.ToInt64(Math.Truncate(Convert.ToDouble(v, inv)));
+                    long x = v is long || v is int ? Convert.ToInt64(v) : Convert.ToInt64(Math.Truncate(Convert.ToDouble(v, inv)));
                     return ct == ColType.Int && (x > int.MaxValue || x < int.MinValue) ? 0L : x;
                 case ColType.Bit:
                     if (v is bool) return v;

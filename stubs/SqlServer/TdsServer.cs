@@ -78,7 +78,6 @@ namespace GARSANOR.SqlServerStandIn
     {
         const byte PktSqlBatch = 1, PktRpc = 3, PktReply = 4, PktAttention = 6, PktTransMgr = 14, PktLogin7 = 16, PktPrelogin = 18;
         const ushort DoneMore = 0x01, DoneError = 0x02, DoneCount = 0x10, DoneAttn = 0x20;
-        static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 };   // Latin1_General CI_AS
 
         readonly TcpClient client;
         readonly Stream stream;
@@ -235,7 +234,7 @@ namespace GARSANOR.SqlServerStandIn
                 return;
             }
             w.EnvChange(1, db, "master");
-            w.EnvChangeBytes(7, Collation);
+            w.EnvChangeBytes(7, TokenWriter.Collation);
             w.EnvChange(2, "us_english", "");
             w.LoginAck();
             w.EnvChange(4, packetSize.ToString(), "4096");
@@ -495,7 +494,7 @@ namespace GARSANOR.SqlServerStandIn
     {
         readonly MemoryStream ms = new MemoryStream();
         long lastDoneStatus = -1;
-        static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 };
+        public static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 };   // Latin1_General CI_AS
 
         public byte[] ToArray() { return ms.ToArray(); }
 
