@@ -45,6 +45,7 @@ namespace GARSANOR.Tests
             server = new SqlServerStandIn.TdsServer(port, DatabaseFile, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "schema.sql"));
             server.Start();
             Port = server.Port;
+            SqlConnection.ClearAllPools();
         }
 
         public static void StopServer()
