@@ -72,7 +72,7 @@ namespace GARSANOR
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "AboutScreen";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "About";
             this.ResumeLayout(false);
 
