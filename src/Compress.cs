@@ -120,9 +120,11 @@ namespace GARSANOR
                     String entryFileName = zipEntry.Name;
 
                     // Entry names may hold "../" or rooted paths. Resolving them and comparing
-                    // against baseFullPath keeps every write inside the target folder.
+                    // against baseFullPath keeps every write inside the target folder. Case is
+                    // ignored only where paths ignore it (Windows): elsewhere "../OUT/x" leaves
+                    // a target "out".
                     String fullZipToPath = Path.Combine(LocationToUnZipTo, entryFileName);
-                    if (!Path.GetFullPath(fullZipToPath).StartsWith(baseFullPath, StringComparison.OrdinalIgnoreCase))
+                    if (!Path.GetFullPath(fullZipToPath).StartsWith(baseFullPath, Path.DirectorySeparatorChar == '\\' ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal))
                     {
                         continue;           // Ignore entries that resolve outside the target folder
                     }
