@@ -513,6 +513,7 @@ namespace GARSANOR
 			this.btnCancel.UseVisualStyleBackColor = true;
 			this.btnCancel.Click += new System.EventHandler(this.BtnCancelClick);
 			this.txtRegNo.ReadOnly = true;
+			this.txtRegNo.TabStop = false;
 			this.cbBuoyancyCert.Items.AddRange(new object[] {
 			"Yes",
 			"No"});

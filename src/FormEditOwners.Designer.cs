@@ -186,6 +186,7 @@ namespace GARSANOR
 			this.btnCancel.UseVisualStyleBackColor = true;
 			this.btnCancel.Click += new System.EventHandler(this.BtnCancelClick);
 			this.txtIDNo.ReadOnly = true;
+			this.txtIDNo.TabStop = false;
 			// 
 			// FormEditOwners
 			// 

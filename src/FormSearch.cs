@@ -295,14 +295,21 @@ namespace GARSANOR
 		{
 			int row = dgSearch2.SelectedCells[0].RowIndex;
 			// The PDF is written to the temp folder only for viewing and is deleted once the
-			// viewer process exits.
+			// viewer process exits. Nothing else creates that folder.
+			Directory.CreateDirectory(Functions.TempFolder);
 			savePDF.FileName = Functions.TempFolder + "Survey " + dgSearch2.Rows[row].Cells[0].Value + ".pdf";
 			path = savePDF.FileName;
 			bool pdfCreated = ClassExternal.printsurvey(path, dgSearch2.Rows[row].Cells[0].Value.ToString());
 
 			if (pdfCreated)
 			{
-				Process p = new Process {StartInfo = new ProcessStartInfo(savePDF.FileName)};
+				// Mono does not hand a document to the desktop's viewer (starting the file itself
+				// throws "Access denied"), so outside Windows xdg-open is given the file; it too
+				// returns when the viewer is closed.
+				ProcessStartInfo viewer = Environment.OSVersion.Platform == PlatformID.Unix
+					? new ProcessStartInfo("xdg-open", "\"" + savePDF.FileName + "\"") {UseShellExecute = false}
+					: new ProcessStartInfo(savePDF.FileName);
+				Process p = new Process {StartInfo = viewer};
 				p.Start();
 				// This blocks the form until the launched viewer process ends, so the delete below
 				// does not run while the process is still open.
