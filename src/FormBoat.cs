@@ -54,7 +54,7 @@ namespace GARSANOR
         public int HullType { get; set; }
         public string IDNo { get; set; }
         public string Initials { get; set; }
-        public bool IsCancelled { get; set; }
+        public bool IsCancelled { get { return isCancelled; } set { isCancelled = value; } }
         public bool IsNewRecord { get; set; }
         public string Make1 { get; set; }
         public string Make2 { get; set; }

@@ -1,2 +1,0 @@
-// SCRATCH placeholder so the build compiles while the real class is written; delete when the real one lands.
-namespace GARSANOR { public class Verify { public string Surname, Name, AreaCode, PhoneNumber, PostalCode, EmailAddress, DimensionsLength, DimensionsWidth, MotorManufacturer, MotorPowerRating, SerialNumber, Token, MaxCrew, MaxInland, MaxSea, BuoyancyPercentage; public int MotorRating, BuoyancyCertificate; public int VesselType, HullType, Category; public bool Validate(){return false;} } }
