@@ -164,6 +164,43 @@ namespace GARSANOR.Tests
         }
 
         [Fact]
+        public void AFailedStatementOrACancelledSurveyWritesNothingAndReturnsToFormBoat()
+        {
+            string reg = TestEnvironment.Unique("CAN"), id = TestEnvironment.Unique("ID"), sv = Surveyor();
+            bool boatShownAgain = false, finished = true;
+            Ui.Run(() =>
+            {
+                Ui.When<FormBoatReg>(r => { Ui.Type(r, "txtRegNo", reg); Ui.Click(r, "btnOK"); Ui.Click(r, "btnCancel"); });
+                Ui.When<FormBoat>(b =>
+                {
+                    Fill(b, id);
+                    Ui.Click(b, "btnAccept");
+                    boatShownAgain = b.Visible;
+                    Ui.Click(b, "btnCancel");
+                });
+                Ui.When<FormSurvey>(s =>
+                {
+                    Ui.Click(s, "btnSave");
+                    Ui.Get<ComboBox>(s, "cbSurveyor").SelectedValue = sv;
+                    Ui.Get<ComboBox>(s, "cbStatus").SelectedIndex = 1;
+                    s.OwnerQueryString = "INSERT INTO NoSuchTable (X) VALUES (1)";
+                    Ui.Click(s, "btnSave");
+                    finished = s.IsFinnished;
+                    Ui.Click(s, "btnCancel");
+                });
+                using (var f = new FormBoatReg())
+                    f.ShowDialog();
+            });
+            Assert.Equal(2, Ui.Messages.Count);
+            Assert.Contains("surveyor", Ui.Messages[0]);
+            Assert.Equal(ClassExternal.Message, Ui.Messages[1]);
+            Assert.False(finished);
+            Assert.True(boatShownAgain);
+            Assert.Equal(0, Rows("SELECT Boat_ID FROM Boats WHERE Registration_No='" + reg + "'").Rows.Count);
+            Assert.Equal(0, Rows("SELECT Survey_No FROM Surveys WHERE Surveyor_No='" + sv + "'").Rows.Count);
+        }
+
+        [Fact]
         public void FormBoatRegLoadsTheStoredBoatIntoFormBoat()
         {
             string reg = TestEnvironment.Unique("OLD"), id = TestEnvironment.Unique("ID");
