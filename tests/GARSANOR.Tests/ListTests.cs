@@ -190,7 +190,7 @@ namespace GARSANOR.Tests
                     Ui.Get<CheckBox>(f, exact ? "cbExact" : "cbContains").Checked = true;
                     Ui.Type(f, "txtCriteria", text);
                     Ui.Click(f, "btnSearch");
-                    return string.Join(",", Ui.Get<DataTable>(f, "newTable").Rows.Cast<DataRow>().Select(r => r["Survey_No"].ToString()).OrderBy(s => s));
+                    return string.Join(",", Ui.Get<DataTable>(f, "newTable").Rows.Cast<DataRow>().Select(r => r["Survey_No"].ToString()).OrderBy(int.Parse));
                 };
                 Assert.Equal(a + "," + b, search("rbboatReg", u.ToLower(), false));
                 Assert.Equal(a, search("rbboatReg", u + "A", true));
