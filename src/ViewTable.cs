@@ -264,8 +264,10 @@ namespace GARSANOR
             if (saveViewedTable.ShowDialog() == DialogResult.OK)
             {
                 // This exports the loaded DataTable rather than the grid, and passes Password to
-                // protect the workbook.
+                // protect the workbook. The form then closes, as after a CSV export: a modal form
+                // left hidden leaves its owner disabled under Mono.
                 My_DataTable_Extensions.ExportToExcel(dt, path, Password);
+                Close();
                 return;
             }
             Show();
