@@ -125,7 +125,7 @@ namespace GARSANOR
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "FormSelectDateClub";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Club Report";
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -47,7 +47,12 @@ namespace GARSANOR.Tests
                     Ui.Click(f, "btnOK");
                     f.Close();
                 };
-                Ui.When<LoginScreen>(l => l.DialogResult = DialogResult.OK);
+                Ui.When<LoginScreen>(l =>
+                {
+                    Ui.Type(l, "txtUserName", Properties.Settings.Default.LoginUserName);
+                    Ui.Type(l, "txtPassword", Properties.Settings.Default.LoginPassword);
+                    Ui.Click(l, "btnOK");
+                });
                 Ui.When<FormSelectDate>(f => pick(f));
                 Ui.When<FormSelectDateClub>(f => pick(f));
                 using (var main = new MainScreen())
