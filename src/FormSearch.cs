@@ -419,6 +419,27 @@ namespace GARSANOR
 		{
 			int row = dgvCOCGrid.SelectedCells[0].RowIndex;
 			var sascaref = dgvCOCGrid.Rows[row].Cells[0].Value.ToString();
+			using (var fc = new FormCertificates())
+			{
+				if (!FillCertificates(fc, sascaref))
+				{
+					Close();
+					return;
+				}
+				// The search form is hidden while the certificate form is shown modally, and is
+				// closed when it returns.
+				Hide();
+				fc.ShowDialog(this);
+				Close();
+			}
+		}
+
+		/// <summary>
+		/// Fills the certificate form for a reference from COCDetails and vwCOC; FormCertificateReg
+		/// uses it too. False (after the error message) when the details query fails.
+		/// </summary>
+		internal static bool FillCertificates(FormCertificates fc, string sascaref)
+		{
 			// Single quotes are doubled so the reference can sit inside a quoted SQL string
 			// literal.
 			var sascarefSql = sascaref.Replace("'", "''");
@@ -433,10 +454,9 @@ namespace GARSANOR
 			if (ds == null)
 			{
 				MessageBox.Show(ClassExternal.Message, @"Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-				Close();
-				return;
+				return false;
 			}
-			using (var fc = new FormCertificates())
+			else
 			{
 				fc.SASCAREF = sascaref;
 				// If no details row exists, the certificate form opens as a new record for this
@@ -512,13 +532,8 @@ namespace GARSANOR
 
 					fc.IsNewRecord = false;
 				}
-
-				// The search form is hidden while the certificate form is shown modally, and is
-				// closed when it returns.
-				Hide();
-				fc.ShowDialog(this);
-				Close();
 			}
+			return true;
 		}
 
 		private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)

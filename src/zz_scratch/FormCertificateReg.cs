@@ -1,2 +1,0 @@
-// SCRATCH placeholder so the build compiles while the real class is written; delete when the real one lands.
-namespace GARSANOR { public class FormCertificateReg : System.Windows.Forms.Form { } }

@@ -1,2 +1,0 @@
-// SCRATCH placeholder so the build compiles while the real class is written; delete when the real one lands.
-namespace GARSANOR { public class FormCertificates : System.Windows.Forms.Form { public string SASCAREF, SAMSAREF, SAMSACERT, NAME, SURNAME, IDNUMBER, EMAILADDRESS, CONTACTH, CONTACTC, CONTACTW, CATEGORY, TYPE, EXAMINOR, CAPTURED_BY; public int COCID; public bool ENDORSMENTDIVE, ENDORSMENTSURF; public System.DateTime DATE_APPLICATION_RECIEVED, DATE_SAMSA_CERT_ISSUED, DATE_SENT_TO_EXAMINOR, DATE_SENT_TO_SAMSA; public bool IsNewRecord; } }
