@@ -103,7 +103,8 @@ namespace GARSANOR
                 savedDate(dtpSamsaCertIssued)
             };
             // The reference joins COCMembers when it is not there yet; the details are inserted
-            // as a new row or update the row of this COC_ID.
+            // as a new row or update the row of this COC_ID. No transaction: a member whose
+            // details failed to save is a known reference without details, which opens as new.
             string sqlMember = "INSERT INTO [COCMembers] ([GARSANOR_Ref]) SELECT @GARSANOR_REF WHERE NOT EXISTS (SELECT 1 FROM [COCMembers] WHERE [GARSANOR_Ref] = @GARSANOR_REF)";
             string sqlDetails = IsNewRecord
                 ? "INSERT INTO [COCDetails] ([" + string.Join("], [", columns) + "]) VALUES (@" + string.Join(", @", columns) + ")"
@@ -114,9 +115,8 @@ namespace GARSANOR
                 using (SqlConnection conn = new SqlConnection(ClassExternal.DBConnStr))
                 {
                     conn.Open();
-                    using (SqlTransaction tran = conn.BeginTransaction())
-                    using (SqlCommand member = new SqlCommand(sqlMember, conn, tran))
-                    using (SqlCommand details = new SqlCommand(sqlDetails, conn, tran))
+                    using (SqlCommand member = new SqlCommand(sqlMember, conn))
+                    using (SqlCommand details = new SqlCommand(sqlDetails, conn))
                     {
                         member.Parameters.AddWithValue("@GARSANOR_REF", values[0]);
                         member.ExecuteNonQuery();
@@ -129,7 +129,6 @@ namespace GARSANOR
                             details.Parameters.AddWithValue("@COC_ID", COCID);
                         }
                         details.ExecuteNonQuery();
-                        tran.Commit();
                     }
                 }
             }

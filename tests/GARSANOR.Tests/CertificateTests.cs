@@ -16,16 +16,32 @@ namespace GARSANOR.Tests
         private static void NewCoc(string reference, Action<FormCertificates> handler)
         {
             Ui.When<FormCertificateReg>(reg => { Ui.Type(reg, "txtReference", reference); Ui.Click(reg, "btnOK"); });
-            Ui.When<FormCertificates>(handler);
+            Ui.When(Guard(handler));
             using (var main = new MainScreen())
                 Ui.Call(main, "newCOCToolStripMenuItem_Click", null, EventArgs.Empty);
+            Rethrow();
+        }
+
+        private static Exception failure;
+
+        /// <summary>A form its handler leaves open is closed; Rethrow raises the handler's failure on the test.</summary>
+        private static Action<T> Guard<T>(Action<T> handler) where T : Form
+        {
+            return f => { try { handler(f); } catch (Exception ex) { failure = failure ?? ex; } if (f.Visible) f.Close(); };
+        }
+
+        private static void Rethrow()
+        {
+            Exception ex = failure;
+            failure = null;
+            if (ex != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex).Throw();
         }
 
         /// <summary>Search > certificate tab on the main screen; returns the rows found.</summary>
         private static DataTable Search(string radio, string text, Action<FormSearch> then = null)
         {
             DataTable found = null;
-            Ui.When<FormSearch>(s =>
+            Ui.When(Guard<FormSearch>(s =>
             {
                 Ui.Get<TabControl>(s, "tabControl1").SelectedIndex = 1;
                 Ui.Get<RadioButton>(s, radio).Checked = true;
@@ -33,9 +49,10 @@ namespace GARSANOR.Tests
                 Ui.Call(s, "btnSearchCOC_Click", null, EventArgs.Empty);
                 found = Ui.Get<DataTable>(s, "newTableCoc").Copy();
                 if (then != null) then(s); else s.Close();
-            });
+            }));
             using (var main = new MainScreen())
                 Ui.Call(main, "searchToolStripMenuItem_Click", null, EventArgs.Empty);
+            Rethrow();
             return found;
         }
 
@@ -80,7 +97,7 @@ namespace GARSANOR.Tests
                 string surname = null;
                 Search("rbGarsanorRef", reference, s =>
                 {
-                    Ui.When<FormCertificates>(f => { Assert.False(f.IsNewRecord); surname = C<TextBox>(f, "txtSurname").Text; f.Close(); });
+                    Ui.When(Guard<FormCertificates>(f => { Assert.False(f.IsNewRecord); surname = C<TextBox>(f, "txtSurname").Text; f.Close(); }));
                     var grid = Ui.Get<DataGridView>(s, "dgvCOCGrid");
                     grid.CurrentCell = grid.Rows[0].Cells[0];
                     Ui.Call(s, "dgvCOCGrid_CellDoubleClick", grid, new DataGridViewCellEventArgs(0, 0));
