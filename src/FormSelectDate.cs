@@ -31,12 +31,21 @@ namespace GARSANOR
 
             string query = ReportQuery.Replace("[InsertStartDate]", ClassExternal.GetSQLDateString(dtpStartDate.Value))
                                       .Replace("[InsertEndDate]", ClassExternal.GetSQLDateString(dtpEndDate.Value));
+            ShowReport(this, query);
+        }
+
+        /// <summary>
+        /// Shows the report's table while the date form is hidden; the form comes back for another
+        /// range. FormSelectDateClub uses it too.
+        /// </summary>
+        internal static void ShowReport(Form form, string query)
+        {
             using (ViewTable view = new ViewTable())
             {
                 view.SQLQuery = query;
-                this.Hide();
-                view.ShowDialog(this);
-                this.Show();
+                form.Hide();
+                view.ShowDialog(form);
+                form.Show();
             }
         }
 

@@ -41,13 +41,7 @@ namespace GARSANOR
             string query = ReportQuery.Replace("[InsertStartDate]", ClassExternal.GetSQLDateString(dtpStartDate.Value))
                                       .Replace("[InsertEndDate]", ClassExternal.GetSQLDateString(dtpEndDate.Value))
                                       .Replace("[SurveyorCode]", surveyor.Replace("'", "''"));
-            using (ViewTable view = new ViewTable())
-            {
-                view.SQLQuery = query;
-                this.Hide();
-                view.ShowDialog(this);
-                this.Show();
-            }
+            FormSelectDate.ShowReport(this, query);
         }
 
         private void btnCancel_Click(object sender, EventArgs e)

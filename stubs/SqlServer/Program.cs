@@ -17,10 +17,7 @@ namespace GARSANOR.SqlServerStandIn
                 return 2;
             }
             string schema = args.Length > 2 ? args[2] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "schema.sql");
-            var server = new TdsServer(port, args[1], schema)
-            {
-                Trace = Environment.GetEnvironmentVariable("TDS_TRACE") == "1"
-            };
+            var server = new TdsServer(port, args[1], schema);
             try
             {
                 server.Start();

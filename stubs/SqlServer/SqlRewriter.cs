@@ -277,15 +277,7 @@ namespace GARSANOR.SqlServerStandIn
 
                 if (w.Kind == TokKind.Var)
                 {
-                    if (name == "@@IDENTITY") rep = Toks("last_insert_rowid()");
-                    else if (name == "@@ROWCOUNT") rep = Toks("changes()");
-                    else rep = new List<Tok> { new Tok(TokKind.Var, w.Text.ToLowerInvariant()) };
-                    o.AddRange(rep);
-                    continue;
-                }
-                if (w.Is("CURRENT_TIMESTAMP") && !call)
-                {
-                    o.AddRange(Toks("datetime('now','localtime')"));
+                    o.Add(new Tok(TokKind.Var, w.Text.ToLowerInvariant()));
                     continue;
                 }
                 if (close > 0)
@@ -293,21 +285,7 @@ namespace GARSANOR.SqlServerStandIn
                     var a = args.Select(x => Functions(x, cat)).ToList();
                     switch (name)
                     {
-                        case "GETDATE":
-                        case "SYSDATETIME":
-                            rep = Toks("datetime('now','localtime')");
-                            break;
-                        case "ISNULL":
-                            rep = Call("IFNULL", a);
-                            break;
-                        case "LEN":
-                            rep = Call("LENGTH", a);
-                            break;
-                        case "SCOPE_IDENTITY":
-                            rep = Toks("last_insert_rowid()");
-                            break;
                         case "IDENT_INCR":
-                        case "IDENT_SEED":
                             rep = Toks("1");
                             break;
                         case "IDENT_CURRENT":
@@ -317,33 +295,7 @@ namespace GARSANOR.SqlServerStandIn
                             rep.AddRange(Toks(") COLLATE NOCASE), 1))"));
                             break;
                         case "CONVERT":
-                            if (a.Count >= 2)
-                            {
-                                string type = Join(a[0]);
-                                if (IsDateType(type)) rep = DateExpr(a[1]);
-                                else
-                                {
-                                    rep = Toks("CAST(");
-                                    rep.AddRange(a[1]);
-                                    rep.Add(Tok.Word("AS"));
-                                    rep.AddRange(a[0]);
-                                    rep.Add(Tok.Op(")"));
-                                }
-                            }
-                            break;
-                        case "CAST":
-                            if (a.Count == 1)
-                            {
-                                var x = a[0];
-                                int asAt = -1, depth = 0;
-                                for (int k = 0; k < x.Count; k++)
-                                {
-                                    if (x[k].Is("(")) depth++;
-                                    else if (x[k].Is(")")) depth--;
-                                    else if (depth == 0 && x[k].Is("AS")) asAt = k;
-                                }
-                                if (asAt > 0 && IsDateType(Join(x.Skip(asAt + 1)))) rep = DateExpr(x.Take(asAt).ToList());
-                            }
+                            if (a.Count >= 2 && IsDateType(Join(a[0]))) rep = DateExpr(a[1]);
                             break;
                         case "DATEADD":
                             string unit;

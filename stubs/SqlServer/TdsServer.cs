@@ -29,9 +29,6 @@ namespace GARSANOR.SqlServerStandIn
         /// <summary>The port listened on (the chosen one when 0 was asked for).</summary>
         public int Port { get; private set; }
 
-        /// <summary>Logs every packet to stderr when set (for probing what a client sends).</summary>
-        public bool Trace { get; set; }
-
         public void Start()
         {
             if (!File.Exists(databaseFile) || new FileInfo(databaseFile).Length == 0) SqlEngine.CreateDatabase(databaseFile, schemaFile);
@@ -50,7 +47,7 @@ namespace GARSANOR.SqlServerStandIn
                 try { c = listener.AcceptTcpClient(); }
                 catch (Exception) { if (stopping) return; continue; }
                 lock (clients) clients.Add(c);
-                var session = new TdsSession(c, databaseFile, Trace);
+                var session = new TdsSession(c, databaseFile);
                 new Thread(() =>
                 {
                     try { session.Run(); }
@@ -82,16 +79,14 @@ namespace GARSANOR.SqlServerStandIn
         readonly TcpClient client;
         readonly Stream stream;
         readonly string databaseFile;
-        readonly bool trace;
         int packetSize = 4096;
         byte packetId;
         SqlEngine engine;
 
-        public TdsSession(TcpClient client, string databaseFile, bool trace)
+        public TdsSession(TcpClient client, string databaseFile)
         {
             this.client = client;
             this.databaseFile = databaseFile;
-            this.trace = trace;
             client.NoDelay = true;
             stream = client.GetStream();
         }
@@ -162,7 +157,6 @@ namespace GARSANOR.SqlServerStandIn
                 if (body == null) return null;
                 if (first) { type = h[0]; status = h[1]; first = false; }
                 ms.Write(body, 0, body.Length);
-                if (trace) Console.Error.WriteLine("<< type {0} status {1} len {2}: {3}", h[0], h[1], len, BitConverter.ToString(body, 0, Math.Min(body.Length, 256)));
                 if ((h[1] & 0x01) != 0) return ms.ToArray();
             }
         }
@@ -177,7 +171,6 @@ namespace GARSANOR.SqlServerStandIn
                 var h = new byte[] { PktReply, (byte)(last ? 1 : 0), (byte)((n + 8) >> 8), (byte)(n + 8), 0, 0x33, ++packetId, 0 };
                 stream.Write(h, 0, 8);
                 stream.Write(data, off, n);
-                if (trace) Console.Error.WriteLine(">> len {0}: {1}", n + 8, BitConverter.ToString(data, off, Math.Min(n, 256)));
                 off += n;
             } while (off < data.Length);
             stream.Flush();
@@ -299,7 +292,6 @@ namespace GARSANOR.SqlServerStandIn
             try { body(results); }
             catch (SqlError e) { error = e; }
             catch (Exception e) { error = new SqlError(50000, e.Message); }
-            if (trace && error != null) Console.Error.WriteLine("error {0}: {1} in {2}", error.Number, error.Message, what);
 
             var w = new TokenWriter();
             byte done = rpc ? (byte)0xFF : (byte)0xFD;
