@@ -83,8 +83,7 @@ namespace GARSANOR
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            string missing = txtGarsanorRef.Text.Trim().Length == 0 ? "GARSANOR reference"
-                : txtName.Text.Trim().Length == 0 ? "name"
+            string missing = txtName.Text.Trim().Length == 0 ? "name"
                 : txtSurname.Text.Trim().Length == 0 ? "surname"
                 : txtIDNumber.Text.Trim().Length == 0 ? "ID number" : null;
             if (missing != null)

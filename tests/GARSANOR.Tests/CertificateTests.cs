@@ -124,6 +124,8 @@ namespace GARSANOR.Tests
                 {
                     Assert.False(f.IsNewRecord);
                     Assert.True(f.COCID > 0);
+                    // The reference was chosen before the form opened: it cannot be changed here.
+                    Assert.True(C<TextBox>(f, "txtGarsanorRef").ReadOnly);
                     Assert.Equal(new[] { reference, "SR1", "SC1", "Ben", "Dube", "7001015800081", "ben@example.org", "0211", "0822", "0313", "Skipper", "Day", "Exam One", "clerk" },
                         Array.ConvertAll(new[] { "txtGarsanorRef", "txtSamsaRef", "txtSamsaCert", "txtName", "txtSurname", "txtIDNumber", "txtEmail", "txtContactH", "txtContactC", "txtContactW", "txtCategory", "txtType", "txtExaminor", "txtCapturedBy" }, n => C<TextBox>(f, n).Text));
                     Assert.True(C<CheckBox>(f, "chkDive").Checked);
