@@ -5,8 +5,8 @@
 set -eu
 cd "$(dirname "$0")"
 port="${GARSANOR_SQL_PORT:-1433}"
-dotnet build -v q -nologo src/GARSANOR.csproj > /dev/null
-dotnet build -v q -nologo stubs/SqlServer/SqlServerStandIn.csproj > /dev/null
+dotnet build -v q -nologo src/GARSANOR.csproj
+dotnet build -v q -nologo stubs/SqlServer/SqlServerStandIn.csproj
 mkdir -p data
 mono stubs/SqlServer/bin/Debug/net48/SqlServerStandIn.exe "$port" data/GARSANOR.db > data/sqlserver.log 2>&1 &
 server=$!
