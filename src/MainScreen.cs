@@ -53,7 +53,10 @@ namespace GARSANOR
         {
             try
             {
-                System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo
+                // Mono cannot hand a folder to the desktop, so outside Windows xdg-open is given it.
+                System.Diagnostics.Process.Start(Environment.OSVersion.Platform == PlatformID.Unix
+                    ? new System.Diagnostics.ProcessStartInfo("xdg-open", "\"" + Functions.GarsanorFolder + "\"") { UseShellExecute = false }
+                    : new System.Diagnostics.ProcessStartInfo
                 {
                     FileName = Functions.GarsanorFolder,
                     UseShellExecute = true,
