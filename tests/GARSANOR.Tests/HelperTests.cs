@@ -141,5 +141,21 @@ namespace GARSANOR.Tests
 
             Assert.Equal(new[] { "Name,Count", "boat,3", "," }, File.ReadAllLines(dir + "t.csv"));
         }
+
+        [Fact]
+        public void Email_WithAttachment_ShowsTheDraftThenDeletesTheFile()
+        {
+            File.WriteAllText(dir + "survey.pdf", "%PDF-1.4");
+            var shown = new StringWriter();
+            TextWriter console = Console.Out;
+            Console.SetOut(shown);
+            try { Email.WithAttachment("owner@harbour.example", dir + "survey.pdf", true); }
+            finally { Console.SetOut(console); }
+
+            Assert.Contains("owner@harbour.example", shown.ToString());
+            Assert.Contains("Coastal Paddling Federation", shown.ToString());
+            Assert.Contains("survey.pdf (8 bytes", shown.ToString());
+            Assert.False(File.Exists(dir + "survey.pdf"));
+        }
     }
 }
