@@ -37,13 +37,17 @@ namespace GARSANOR
                // Message body
                message.Body = "Using this new feature, you can send an e-mail message from an application very easily.";
 
-               SmtpClient client = new SmtpClient("mail.softworks.example", 465);
+               // Port 587 with EnableSsl uses STARTTLS on a plain connection; SmtpClient has no
+               // implicit TLS for port 465.
+               SmtpClient client = new SmtpClient("mail.softworks.example", 587);
 
-               client.Credentials = new NetworkCredential("support@softworks.example", "<SMTP_PASSWORD>");
+               client.Credentials = new NetworkCredential("support@softworks.example", Properties.Settings.Default.SupportMailPassword);
 
-               client.EnableSsl = false;
+               client.EnableSsl = true;
 
-               client.Send(message);
+               using (client)
+               using (message)
+                   client.Send(message);
            });
         }
         #endregion
@@ -102,7 +106,7 @@ namespace GARSANOR
                 string bodycontent = "Content Content Body";
                 string bodyfooter = "Content Footer Body";
                 string _EmailAccountUserName = "tester@mailbox.example";
-                string _EmailAccountPwd = "<EMAIL_PASSWORD>";
+                string _EmailAccountPwd = Properties.Settings.Default.TestMailPassword;
                 int _Port = 587;
                 string _Hostname = "smtp.gmail.com";
                 try
@@ -128,7 +132,7 @@ namespace GARSANOR
                     // The HTML view carries the images. Its cid: references must match the
                     // ContentId values set below.
                     AlternateView htmlView = AlternateView.CreateAlternateViewFromString(message.Body, null, MediaTypeNames.Text.Html);
-                    // ReturnImage returns null when the download fails.
+                    // ReturnImage returns an empty stream when the download fails.
                     LinkedResource inlineLogo = new LinkedResource(ReturnImage("http://ci.client.example/ReportTemp/EmailTemplates/header.jpg"), "image/jpg");
                     inlineLogo.TransferEncoding = TransferEncoding.Base64;
                     inlineLogo.ContentId = "imgHeader";
@@ -144,7 +148,9 @@ namespace GARSANOR
                     message.AlternateViews.Add(htmlView);
                     message.SubjectEncoding = System.Text.Encoding.UTF8;
                     message.Subject = _EmailSubject;
-                    smtp.Send(message);
+                    using (smtp)
+                    using (message)
+                        smtp.Send(message);
                 }
                 catch (Exception ex2)
                 {
@@ -158,7 +164,7 @@ namespace GARSANOR
         }
 
         /// <summary>
-        /// Downloads an image fully into a rewound MemoryStream. Returns null on a web error.
+        /// Downloads an image fully into a rewound MemoryStream. Returns an empty stream on a web error.
         /// </summary>
         private Stream ReturnImage(string urlForImage)
         {
@@ -184,7 +190,7 @@ namespace GARSANOR
             }
             catch (WebException)
             {
-                return null;
+                return new MemoryStream();
             }
         }
 

@@ -71,10 +71,11 @@ namespace GARSANOR
                     Application.Run(new SplashScreen());
                 }
             }
-            catch
+            catch (Exception ex)
             {
-                // Any startup failure ends the process with exit code 0.
-                System.Environment.Exit(0);
+                // Any startup failure is logged and ends the process with exit code 1.
+                Logging.Log("Startup failed: " + ex.Message);
+                System.Environment.Exit(1);
             }
         }
         static void App_ThreadException(object sender, ThreadExceptionEventArgs e)

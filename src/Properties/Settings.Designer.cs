@@ -77,5 +77,21 @@ namespace GARSANOR.Properties
             get { return ((string)(this["LoginPassword"])); }
             set { this["LoginPassword"] = value; }
         }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string SupportMailPassword
+        {
+            get { return ((string)(this["SupportMailPassword"])); }
+            set { this["SupportMailPassword"] = value; }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string TestMailPassword
+        {
+            get { return ((string)(this["TestMailPassword"])); }
+            set { this["TestMailPassword"] = value; }
+        }
     }
 }

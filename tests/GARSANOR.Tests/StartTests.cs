@@ -1,4 +1,6 @@
 using System;
+using System.Diagnostics;
+using System.IO;
 using System.Drawing;
 using System.Linq;
 using System.Threading;
@@ -61,6 +63,21 @@ namespace GARSANOR.Tests
             {
                 TestEnvironment.StartServer(port);
             }
+        }
+
+        [Fact]
+        public void StartupFailure_WithoutDisplay_IsLoggedAndExitsWithOne()
+        {
+            string data = Path.Combine(TestEnvironment.Root, "nodisplay-" + Guid.NewGuid().ToString("N"));
+            var start = new ProcessStartInfo("mono", "\"" + new Uri(typeof(Database).Assembly.CodeBase).LocalPath + "\"") { UseShellExecute = false };
+            start.EnvironmentVariables.Remove("DISPLAY");
+            start.EnvironmentVariables["XDG_DATA_HOME"] = data;
+            using (Process program = Process.Start(start))
+            {
+                Assert.True(program.WaitForExit(60000));
+                Assert.Equal(1, program.ExitCode);
+            }
+            Assert.Contains("Startup failed", File.ReadAllText(Path.Combine(data, "GARSANOR", "GARSANOR.log")));
         }
 
         [Fact]
