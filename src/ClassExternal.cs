@@ -304,18 +304,25 @@ namespace GARSANOR
                 using (System.IO.FileStream fileStream = new System.IO.FileStream(path, System.IO.FileMode.Create))
                 {
                     long surveyId;
-                    // A survey number that does not parse as a long returns true after the output
-                    // file has been created but before anything is written to it. The caller gets
-                    // success and an empty file. Parsing to a long also means only digits reach
-                    // the query text below.
+                    // A survey number that does not parse as a long returns false after the
+                    // output file has been created but before anything is written to it, so an
+                    // empty file stays. Parsing to a long also means only digits reach the query
+                    // text below.
                     if (!long.TryParse(surveyNo, out surveyId))
-                        return true;
+                    {
+                        message = "Invalid survey number: " + surveyNo;
+                        return false;
+                    }
 
                     DataTable dt = GetDataTable("Select * FROM vwFormInfo WHERE Survey_No=" + surveyId);
-                    // A null table (query failure) or no matching row also returns true with an
-                    // empty file. Message tells the two cases apart only when the query failed.
+                    // A null table (query failure) or no matching row also returns false with an
+                    // empty file. Message holds the query's error or names the missing survey.
                     if (dt == null || dt.Rows.Count <= 0)
-                        return true;
+                    {
+                        if (dt != null)
+                            message = "No survey found with number: " + surveyId;
+                        return false;
+                    }
 
                     PdfStamper stamper = new PdfStamper(reader, fileStream);
 
@@ -435,6 +442,9 @@ namespace GARSANOR
 
                     //Dimensions
                     string dims = dt.Rows[0]["Dimensions"].ToString().Trim();
+                    // A value without ';' is all length: the ';' added here leaves the width blank.
+                    if (dims.IndexOf(';') < 0)
+                        dims += ";";
                     under.SaveState();
                     under.BeginText();
                     under.MoveText(124, 561);
@@ -711,6 +721,7 @@ namespace GARSANOR
 
                         under.SaveState();
                         lnCnt -= 5;
+                        under.RestoreState();
                     }
 
                     //Date
@@ -743,6 +754,7 @@ namespace GARSANOR
                     under.RestoreState();
                     under.Stroke();
                     under.SaveState();
+                    under.RestoreState();
 
 
 

@@ -88,7 +88,7 @@ namespace GARSANOR
             try
             {
                 // GetDirectories runs before the Exists check, so a missing source throws from
-                // that call first. Either way, the catch below swallows the error.
+                // that call first. Either way, the catch below passes the error on to the caller.
                 DirectoryInfo directoryInfo = new DirectoryInfo(sourceDirName);
                 DirectoryInfo[] directories = directoryInfo.GetDirectories();
                 if (!directoryInfo.Exists)
@@ -120,6 +120,7 @@ namespace GARSANOR
             }
             catch (Exception)
             {
+                throw;
             }
         }
 
@@ -252,8 +253,8 @@ namespace GARSANOR
                         return false;
                     }
                     DataTable dataTable = ClassExternal.GetDataTable("Select * FROM vwFormInfo WHERE Survey_No=" + surveyNumber);
-                    // With no row for this survey, the stamper is never created, yet the method
-                    // still returns true with an empty file at path.
+                    // With no row for this survey, the stamper is never created: the method
+                    // returns false with an empty file at path.
                     if (dataTable != null && dataTable.Rows.Count > 0)
                     {
                         // The stamper writes the template plus the overlay into fileStream. Its
@@ -356,14 +357,18 @@ namespace GARSANOR
                         overContent.RestoreState();
                         overContent.Stroke();
                         string text = dataTable.Rows[0]["Dimensions"].ToString().Trim();
+                        if (text.IndexOf(';') < 0)
+                        {
+                            text += ";";
+                        }
                         overContent.SaveState();
                         overContent.BeginText();
                         overContent.MoveText(124f, 561f);
                         overContent.SetFontAndSize(bf, 8f);
                         // Dimensions is split at the first ';': the part before it goes here and
                         // the rest goes at x=240. With "5.2;1.8;0.6" this shows "5.2" and the next
-                        // field shows "1.8 0.6". If there is no ';', IndexOf returns -1 and
-                        // Substring throws, so the catch turns it into a false return.
+                        // field shows "1.8 0.6". A value without ';' got one above, so it shows
+                        // here whole and the next field stays blank.
                         overContent.ShowText(text.Substring(0, text.IndexOf(';')));
                         overContent.EndText();
                         overContent.RestoreState();
@@ -565,6 +570,7 @@ namespace GARSANOR
                         overContent.ShowText(text4);
                         overContent.EndText();
                         overContent.RestoreState();
+                        overContent.RestoreState();
                         overContent.Stroke();
                         overContent.SaveState();
                         overContent.BeginText();
@@ -591,9 +597,15 @@ namespace GARSANOR
                         overContent.RestoreState();
                         overContent.Stroke();
                         overContent.SaveState();
+                        overContent.RestoreState();
                         // Closing the stamper writes out the finished PDF. If an exception is
                         // thrown before this point, the output file stays incomplete.
                         pdfStamper.Close();
+                    }
+                    else
+                    {
+                        message = dataTable == null ? ClassExternal.Message : "No survey found with number: " + surveyNumber;
+                        return false;
                     }
                 }
                 return true;
@@ -674,38 +686,41 @@ namespace GARSANOR
         {
             // A _Datasource that is not a DataTable becomes null, and Columns then throws.
             DataTable dataTable = _Datasource as DataTable;
-            StreamWriter streamWriter = new StreamWriter(strFilePath, false);
-            int count = dataTable.Columns.Count;
-            for (int i = 0; i < count; i++)
+            using (StreamWriter streamWriter = new StreamWriter(strFilePath, false))
             {
-                // Writing a DataColumn writes its ColumnName.
-                streamWriter.Write(dataTable.Columns[i]);
-                if (i < count - 1)
+                int count = dataTable.Columns.Count;
+                for (int i = 0; i < count; i++)
                 {
-                    streamWriter.Write(",");
-                }
-            }
-            streamWriter.Write(streamWriter.NewLine);
-            foreach (DataRow row in dataTable.Rows)
-            {
-                for (int j = 0; j < count; j++)
-                {
-                    // A DBNull value leaves an empty field between the commas. Values are written
-                    // without quoting, so a comma or line break inside a value shifts the columns.
-                    if (!Convert.IsDBNull(row[j]))
-                    {
-                        streamWriter.Write(row[j].ToString());
-                    }
-                    if (j < count - 1)
+                    // Writing a DataColumn writes its ColumnName.
+                    streamWriter.Write(dataTable.Columns[i]);
+                    if (i < count - 1)
                     {
                         streamWriter.Write(",");
                     }
                 }
                 streamWriter.Write(streamWriter.NewLine);
+                foreach (DataRow row in dataTable.Rows)
+                {
+                    for (int j = 0; j < count; j++)
+                    {
+                        // A DBNull value leaves an empty field between the commas. Values are
+                        // written without quoting, so a comma or line break inside a value shifts
+                        // the columns.
+                        if (!Convert.IsDBNull(row[j]))
+                        {
+                            streamWriter.Write(row[j].ToString());
+                        }
+                        if (j < count - 1)
+                        {
+                            streamWriter.Write(",");
+                        }
+                    }
+                    streamWriter.Write(streamWriter.NewLine);
+                }
+                // Close flushes the writer. The using block also closes it when an exception is
+                // thrown while writing.
+                streamWriter.Close();
             }
-            // Close flushes the writer. It is not inside a finally block, so an exception while
-            // writing leaves the file open.
-            streamWriter.Close();
         }
     }
 }

@@ -118,6 +118,8 @@ namespace GARSANOR.Tests
 
             Assert.Equal("alpha", File.ReadAllText(dir + "copy/a.txt"));
             Assert.Equal("gamma", File.ReadAllText(dir + "copy/sub/c.txt"));
+            // A missing source reaches the caller.
+            Assert.Throws<DirectoryNotFoundException>(() => SaveTo.DirectoryCopy(dir + "missing", dir + "copy", true));
         }
 
         [Fact]

@@ -220,6 +220,22 @@ namespace GARSANOR.Tests
             string text = Encoding.GetEncoding(1252).GetString(new iTextSharp.text.pdf.PdfReader(path).GetPageContent(1));
             foreach (string stamped in new[] { survey, u + "R", "Ann", u + "O", "Sam " + u + "S" })
                 Assert.Contains("(" + stamped + ")Tj", text);
+
+            // SaveTo.PDF stamps the same survey with every saved graphics state restored.
+            Assert.True(SaveTo.PDF(path, survey));
+            string[] ops = Content(path).Split(' ', '\n');
+            Assert.Equal(ops.Count(o => o == "q"), ops.Count(o => o == "Q"));
+            // A length stored without ';' is printed whole; a survey number with no row fails.
+            TestEnvironment.Execute("UPDATE Boats SET Dimensions = '6.0' WHERE Registration_No = @p0", u + "R");
+            Assert.True(ClassExternal.printsurvey(path, survey));
+            Assert.Contains("(6.0)Tj", Content(path));
+            Assert.False(ClassExternal.printsurvey(path, "0"));
+            Assert.False(SaveTo.PDF(path, "0"));
+        }
+
+        static string Content(string pdf)
+        {
+            return Encoding.GetEncoding(1252).GetString(new iTextSharp.text.pdf.PdfReader(File.ReadAllBytes(pdf)).GetPageContent(1));
         }
 
         [Fact]
