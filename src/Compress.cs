@@ -203,9 +203,9 @@ namespace GARSANOR
         public static bool CreateZipFile(string zipFileStoragePath, string zipFileName, FileSystemInfo[] fileSystemInfosToZip)
         {
             bool result = false;
+            ZipFile z = null;
             try
             {
-                ZipFile z;
                 // this will create a new zip file if the path doesn't exist. else it will add/replace the file in the zip
                 if (!File.Exists(zipFileStoragePath + zipFileName))
                 {
@@ -217,7 +217,7 @@ namespace GARSANOR
                 }
 
                 // Nothing is written to the archive until CommitUpdate. If an exception occurs in
-                // between, the update is never committed.
+                // between, the update is never committed and the catch closes the archive.
                 z.BeginUpdate();
                 GetFilesToZip(fileSystemInfosToZip, z);
                 z.CommitUpdate();
@@ -227,6 +227,10 @@ namespace GARSANOR
             catch (System.Exception e)
             {
                 result = false;
+                if (z != null)
+                {
+                    z.Close();
+                }
                 // "throw e" resets the stack trace to this line.
                 throw e;
             }
@@ -287,12 +291,14 @@ namespace GARSANOR
         /// </summary>
         public static void MainZip(string zipFileStoragePath, string zipFileName)
         {
-            ZipOutputStream zStream = new ZipOutputStream(File.Create(zipFileStoragePath + zipFileName));
-            zStream.SetLevel(9);
-            string rootFolder = Functions.BackupFolder;
-            ZipFolder(rootFolder, rootFolder, zStream);
-            zStream.Finish();
-            zStream.Close();
+            using (ZipOutputStream zStream = new ZipOutputStream(File.Create(zipFileStoragePath + zipFileName)))
+            {
+                zStream.SetLevel(9);
+                string rootFolder = Functions.BackupFolder;
+                ZipFolder(rootFolder, rootFolder, zStream);
+                zStream.Finish();
+                zStream.Close();
+            }
         }
         /// <summary>
         /// Depth-first: subfolders are written before the current folder's own files, so deeper
