@@ -127,10 +127,19 @@ namespace GARSANOR
             if (validate)
             {
                 // This must run before doQuerystrings, since the owner statement chosen there
-                // depends on ownerExists.
-                setOwnerExists(txtIDNo.Text.Trim());
+                // depends on ownerExists. A failed lookup has shown its error and the form stays
+                // open.
+                if (!setOwnerExists(txtIDNo.Text.Trim()))
+                {
+                    return;
+                }
                 // Getting Querystrings
                 doQuerystrings();
+                // A failed boat ID lookup (0 or -1) has shown its message and closed the form.
+                if (this.boatID <= 0)
+                {
+                    return;
+                }
 
                 using (FormSurvey f = new FormSurvey())
                 {
@@ -418,11 +427,12 @@ namespace GARSANOR
         /// multiple entries of the same owner. 
         /// </summary>
         /// <param name="ownerID"></param>
-        private void setOwnerExists(string ownerID)
+        /// <returns>false when the query failed</returns>
+        private bool setOwnerExists(string ownerID)
         {
             // This sets ownerExists, which decides whether the owner SQL is an UPDATE or an
-            // INSERT. If the query returns no table, the previous ownerExists value is kept and
-            // the error is shown.
+            // INSERT. If the query returns no table, the previous ownerExists value is kept, the
+            // error is shown and false is returned.
             DataTable d = ClassExternal.GetDataTable("SELECT ID_No FROM Owner WHERE ID_No='" + sqlText(ownerID) + "'");
             if (d != null)
             {
@@ -439,6 +449,7 @@ namespace GARSANOR
             {
                 MessageBox.Show(ClassExternal.Message, "Error");
             }
+            return d != null;
         }
 
         /// <summary>

@@ -201,6 +201,30 @@ namespace GARSANOR.Tests
         }
 
         [Fact]
+        public void ABoatIdLookupThatFindsNoRowStopsAtItsMessageWithoutASurvey()
+        {
+            string reg = TestEnvironment.Unique("GONE"), id = TestEnvironment.Unique("ID"), sv = Surveyor();
+            NewCof(reg, b => Fill(b, id), sv);
+            bool surveyOpened = false;
+            Ui.Run(() =>
+            {
+                Ui.When<FormBoatReg>(r => { Ui.Type(r, "txtRegNo", reg); Ui.Click(r, "btnOK"); });
+                Ui.When<FormBoat>(b =>
+                {
+                    // Another user retires the active row while this one is open.
+                    TestEnvironment.Execute("UPDATE Boats SET Is_Active = 0 WHERE Registration_No = @p0", reg);
+                    Ui.Click(b, "btnAccept");
+                });
+                Ui.When<FormSurvey>(s => { surveyOpened = true; Ui.Click(s, "btnCancel"); });
+                using (var f = new FormBoatReg())
+                    f.ShowDialog();
+            });
+            Assert.Equal(new[] { "An unexpected error occured with the Data Query" }, Ui.Messages);
+            Assert.False(surveyOpened);
+            Assert.Equal(1, Rows("SELECT Survey_No FROM vwSurveys WHERE Registration_No='" + reg + "'").Rows.Count);
+        }
+
+        [Fact]
         public void FormBoatRegLoadsTheStoredBoatIntoFormBoat()
         {
             string reg = TestEnvironment.Unique("OLD"), id = TestEnvironment.Unique("ID");
