@@ -104,6 +104,8 @@ namespace GARSANOR
 			}
 			catch (NullReferenceException)
 			{
+				// searchtable is null when its query failed.
+				MessageBox.Show(ClassExternal.Message, @"Error");
 				return;
 			}
 			finally
@@ -294,8 +296,8 @@ namespace GARSANOR
 		private void dgSearch2_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
 		{
 			int row = dgSearch2.SelectedCells[0].RowIndex;
-			// The PDF is written to the temp folder only for viewing and is deleted once the
-			// viewer process exits. Nothing else creates that folder.
+			// The PDF is written to the temp folder only for viewing. Nothing else creates that
+			// folder.
 			Directory.CreateDirectory(Functions.TempFolder);
 			savePDF.FileName = Functions.TempFolder + "Survey " + dgSearch2.Rows[row].Cells[0].Value + ".pdf";
 			path = savePDF.FileName;
@@ -310,19 +312,23 @@ namespace GARSANOR
 					? new ProcessStartInfo("xdg-open", "\"" + savePDF.FileName + "\"") {UseShellExecute = false}
 					: new ProcessStartInfo(savePDF.FileName);
 				Process p = new Process {StartInfo = viewer};
-				p.Start();
-				// This blocks the form until the launched viewer process ends, so the delete below
-				// does not run while the process is still open.
-				p.WaitForExit();
+				// A viewer that is already running may take the file over: Start then gives no
+				// process, or one that ends at once while the viewer still opens the file. So the
+				// form waits only for a process it started, and the viewed file stays in the temp
+				// folder (printsurvey replaces it when that survey is viewed again).
+				if (p.Start())
+				{
+					p.WaitForExit();
+				}
 				p.Dispose();
 			}
 			else
 			{
 				MessageBox.Show(ClassExternal.Message);
+				// Only a PDF that failed is deleted. File.Delete does not throw when the file does
+				// not exist.
+				File.Delete(savePDF.FileName);
 			}
-			// This runs whether or not the PDF was created. File.Delete does not throw when the
-			// file does not exist.
-			File.Delete(savePDF.FileName);
 			txtCriteria.Focus();
 		}
 
@@ -383,6 +389,8 @@ namespace GARSANOR
 			}
 			catch (NullReferenceException)
 			{
+				// searchtableCoc is null when its query failed.
+				MessageBox.Show(ClassExternal.Message, @"Error");
 				return;
 			}
 			finally

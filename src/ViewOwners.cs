@@ -134,9 +134,11 @@ namespace GARSANOR {
 		void textBox1_TextChanged(object sender, EventArgs e)
 		{
 			if(textBox1.Text.Trim().Length > 0 || textBox1.Text.Trim() != "") {
- 		 		// This assumes LoadGrid bound a DataTable. A failed load leaves null and this cast
- 		 		// throws with no handler.
+ 		 		// A failed load (its error already shown) leaves no table, so there is nothing to filter.
  		 		DataTable dt = (DataTable)bsOwner.DataSource;
+ 		 		if(dt == null) {
+ 		 			return;
+ 		 		}
  		 		string text = EscapeFilterValue(textBox1.Text);
 	 		 	string FilterExpression = string.Format("[{0}] LIKE '%{1}%'", "ID_No", text);
 		        FilterExpression += string.Format(" OR [{0}] LIKE '%{1}%'", "Name", text);

@@ -278,11 +278,12 @@ namespace GARSANOR
 		public void LoadGrid()
 		{
 			bsSurveyors.DataSource = ClassExternal.GetDataTable("SELECT * FROM Surveyor");
-			// Close does not stop this method, so the lines below still run after a failed load.
+			// Close does not stop this method, so a failed load returns after it.
 			if(bsSurveyors.DataSource == null)
 			{
 				MessageBox.Show(ClassExternal.Message);
 				Close();
+				return;
 			}
 			
 			dgSurveyor.DataSource = bsSurveyors;

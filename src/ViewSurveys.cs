@@ -227,9 +227,10 @@ namespace GARSANOR
 			{
 				//display error to user, close the window
 				MessageBox.Show(ClassExternal.Message);
-				// Close does not return from this method, so binding and header setup still run
-				// after a failed load.
+				// Close does not return from this method, so it returns here, before the grid has
+				// columns to name.
 				Close();
+				return;
 			}
 			
 			//Bind to grid

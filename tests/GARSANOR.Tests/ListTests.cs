@@ -205,6 +205,67 @@ namespace GARSANOR.Tests
         }
 
         [Fact]
+        public void AFailedListLoadShowsItsErrorAndNothingThrows()
+        {
+            // As in Program, what a form's events throw reaches Application.ThreadException.
+            Exception thrown = null;
+            System.Threading.ThreadExceptionEventHandler caught = (s, e) => thrown = e.Exception;
+            Application.ThreadException += caught;
+            int port = TestEnvironment.Port;
+            TestEnvironment.StopServer();
+            try
+            {
+                Ui.Run(() =>
+                {
+                    using (var owners = new ViewOwners())
+                    {
+                        owners.Show();
+                        Ui.Type(owners, "textBox1", "Ann");
+                    }
+                    foreach (Form f in new Form[] { new ViewSurveys(), new ViewSurveyors() })
+                        using (f) f.ShowDialog();
+                });
+            }
+            finally
+            {
+                Application.ThreadException -= caught;
+                TestEnvironment.StartServer(port);
+            }
+            // One error message from each list, and nothing thrown.
+            Assert.True(thrown == null, thrown?.ToString());
+            Assert.Equal(3, Ui.Messages.Count);
+        }
+
+        [Fact]
+        public void AViewedSurveyPdfStaysForAViewerThatTakesItOverAndReturnsAtOnce()
+        {
+            string u = TestEnvironment.Unique("V"), survey = Add(u, u, u);
+            string bin = Path.Combine(TestEnvironment.Root, "bin"), path = Environment.GetEnvironmentVariable("PATH");
+            Directory.CreateDirectory(bin);
+            // xdg-open as it behaves when a running viewer takes the file: it returns at once.
+            File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\nexit 0\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(bin, "xdg-open")).WaitForExit();
+            Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+            try
+            {
+                Show(new FormSearch(), f =>
+                {
+                    Ui.Type(f, "txtCriteria", u);
+                    Ui.Click(f, "btnSearch");
+                    DataGridView dg = Ui.Get<DataGridView>(f, "dgSearch2");
+                    dg.CurrentCell = dg.Rows[0].Cells[0];
+                    Ui.Call(f, "dgSearch2_CellDoubleClick", dg, new DataGridViewCellEventArgs(0, 0));
+                });
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+            }
+            Assert.Empty(Ui.Messages);
+            Assert.True(File.Exists(Functions.TempFolder + "Survey " + survey + ".pdf"));
+        }
+
+        [Fact]
         public void SaveToPdfStampsTheSelectedSurvey()
         {
             string u = TestEnvironment.Unique("P");
